@@ -35,9 +35,9 @@ namespace QcloudTranslate
 		private void Write()
 		{
 			string path = "config.bin";
-			Info gah = new Info();
-			gah.secret_id = id.Text;
-			gah.secret_key = key.Text;
+			Info info = new Info();
+			info.secret_id = id.Text;
+			info.secret_key = key.Text;
 			// FileMode.Create truncates any existing file, and the secret key is stored
 			// unencrypted.
 			using (System.IO.FileStream fileStream = new System.IO.FileStream(path, System.IO.FileMode.Create))
@@ -45,8 +45,8 @@ namespace QcloudTranslate
 			{
 				// BinaryWriter.Write(string) throws on null, so null becomes empty. Each string
 				// gets a length prefix, and Read must consume them in this same order.
-				writer.Write(gah.secret_id ?? string.Empty);
-				writer.Write(gah.secret_key ?? string.Empty);
+				writer.Write(info.secret_id ?? string.Empty);
+				writer.Write(info.secret_key ?? string.Empty);
 			}
 		}
 
