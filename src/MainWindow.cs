@@ -75,7 +75,7 @@ namespace QcloudTranslate
 
 		private void Button_Click(object sender, RoutedEventArgs e)
 		{
-			string result = Tranlate(src.Text);
+			string result = Translate(src.Text);
 			tgt.Text = result;
 		}
 
@@ -86,7 +86,7 @@ namespace QcloudTranslate
 			Write();
 		}
 
-		private String Tranlate(String source)
+		private String Translate(String source)
 		{
 			try
 			{
