@@ -75,8 +75,7 @@ namespace QcloudTranslate
 
 		private void Button_Click(object sender, RoutedEventArgs e)
 		{
-			string result = Translate(src.Text);
-			tgt.Text = result;
+			tgt.Text = Translate(src.Text);
 		}
 
 		protected override void OnClosed(EventArgs e)
