@@ -97,7 +97,7 @@ namespace QcloudTranslate
 
 				ClientProfile clientProfile = new ClientProfile();
 				HttpProfile httpProfile = new HttpProfile();
-				httpProfile.Endpoint = ("tmt.tencentcloudapi.com");
+				httpProfile.Endpoint = "tmt.tencentcloudapi.com";
 				clientProfile.HttpProfile = httpProfile;
 				TmtClient client = new TmtClient(cred, "ap-shanghai", clientProfile);
 
